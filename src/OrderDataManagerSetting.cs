@@ -59,7 +59,7 @@ namespace OrderListVerUp
     {
       get;
       set;
-    }
+    } = TableSeparator.comma;
 
     //UseCodingSchemeDesignator
     public bool UseCodingSchemeDesignator

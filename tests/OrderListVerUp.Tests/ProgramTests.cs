@@ -80,6 +80,16 @@ namespace OrderListVerUp.Tests
     }
 
     [Fact]
+    public void CreatesMissingFileWithDefaultsPlus32()
+    {
+      RunProgram();
+
+      OrderDataManagerSetting result = ReadBack();
+      Assert.Equal(32, result.MaxShotInExposureTransaction);
+      Assert.Equal(OrderDataManagerSetting.TableSeparator.comma, result.RisCodeConvertTableSeparator);
+    }
+
+    [Fact]
     public void LeavesFileAlreadyAt32Untouched()
     {
       // A rewrite would add the XML declaration and namespaces, so the bytes would differ.
