@@ -41,13 +41,14 @@ namespace OrderListVerUp
           FileStream fs = null;
 
           // 書き込むファイルを開く
-          fs = new System.IO.FileStream(settingFilePath, System.IO.FileMode.Create);
+          using (fs = new System.IO.FileStream(settingFilePath, System.IO.FileMode.Create))
+          {
+            // シリアル化し、XMLファイルに保存する
+            xserial.Serialize(fs, setting);
 
-          // シリアル化し、XMLファイルに保存する
-          xserial.Serialize(fs, setting);
-
-          // ファイルを閉じる
-          fs.Close();
+            // ファイルを閉じる
+            fs.Close();
+          }
         }
         catch (Exception)
         {
