@@ -13,7 +13,7 @@ namespace OrderListVerUp
   {
     static void Main(string[] args)
     {
-      XmlSerializer xdeserial = new XmlSerializer(typeof(OrderDataManagerSetting));
+      XmlSerializer deserializer = new XmlSerializer(typeof(OrderDataManagerSetting));
       string settingFilePath = @"C:\DradeVio\Console\Config\System\Platform\System\PluginSetting\OrderDataManager\OrderDataManagerSetting.xml";
       OrderDataManagerSetting setting = new OrderDataManagerSetting();
 
@@ -21,9 +21,9 @@ namespace OrderListVerUp
       // defaults plus 32.
       if (File.Exists(settingFilePath))
       {
-        XmlReader xrread = XmlReader.Create(settingFilePath);
-        setting = (OrderDataManagerSetting)xdeserial.Deserialize(xrread);
-        xrread.Close();
+        XmlReader xmlReader = XmlReader.Create(settingFilePath);
+        setting = (OrderDataManagerSetting)deserializer.Deserialize(xmlReader);
+        xmlReader.Close();
       }
 
       // Skipping the write when already 32 makes rerunning the tool leave the file untouched.
@@ -36,15 +36,15 @@ namespace OrderListVerUp
         {
           // Any exception here, including a locked or read-only file, is swallowed and the process
           // exits normally.
-          XmlSerializer xserial = null;
-          xserial = new XmlSerializer(setting.GetType());
+          XmlSerializer serializer = null;
+          serializer = new XmlSerializer(setting.GetType());
           FileStream fs = null;
 
           // 書き込むファイルを開く
           using (fs = new System.IO.FileStream(settingFilePath, System.IO.FileMode.Create))
           {
             // シリアル化し、XMLファイルに保存する
-            xserial.Serialize(fs, setting);
+            serializer.Serialize(fs, setting);
 
             // ファイルを閉じる
             fs.Close();
