@@ -36,12 +36,10 @@ namespace OrderListVerUp
         {
           // Any exception here, including a locked or read-only file, is swallowed and the process
           // exits normally.
-          XmlSerializer serializer = null;
-          serializer = new XmlSerializer(setting.GetType());
-          FileStream fs = null;
+          XmlSerializer serializer = new XmlSerializer(setting.GetType());
 
           // 書き込むファイルを開く
-          using (fs = new System.IO.FileStream(settingFilePath, System.IO.FileMode.Create))
+          using (FileStream fs = new FileStream(settingFilePath, FileMode.Create))
           {
             // シリアル化し、XMLファイルに保存する
             serializer.Serialize(fs, setting);
